@@ -183,7 +183,7 @@ namespace PocketVelrevo
     /// Localized UI strings held in static fields, so Initializiation changes the text for the
     /// whole application at once.
     /// </summary>
-    public class PocketDornerioTechnikText : ACSText
+    public class PocketDornerioTechnikText : RALNONOText
     {
         public static string Consignment;
         public static string Packinglist;

@@ -74,7 +74,7 @@ namespace PocketVelrevo
             label6.Text = PocketDornerioTechnikText.RemainingQuantity;
             label8.Text = PocketDornerioTechnikText.SerialNumberSums;
             btSpeichern.Text = PocketDornerioTechnikText.Save;
-            btBeenden.Text = ACSText.Close;
+            btBeenden.Text = RALNONOText.Close;
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ACS;
-using Acs.Xml;
 
 namespace PocketVelrevo
 {
@@ -64,8 +63,8 @@ namespace PocketVelrevo
 
             this.btUebernehmen.Text = PocketDornerioTechnikText.SaveTransaction;
 
-            this.btBeenden.Text = ACSText.Exit;
-            this.btAusliefern.Text = ACSText.Confirm;
+            this.btBeenden.Text = RALNONOText.Exit;
+            this.btAusliefern.Text = RALNONOText.Confirm;
         }
         /// <summary>
         /// Clears all per-position scan state, then loads the position at iPosIndexReaded and shows
@@ -215,7 +214,7 @@ namespace PocketVelrevo
             if (sErrorCaption != "")
             {
                 // Fatal error path: after the dialog is shown, the whole application exits.
-                fError f = new fError(sErrorCaption, sErrorMessage, ACSText.ErrorMessage);
+                fError f = new fError(sErrorCaption, sErrorMessage, RALNONOText.ErrorMessage);
                 f.ShowDialog();
 
                 System.Windows.Forms.Application.Exit();
@@ -1010,7 +1009,7 @@ namespace PocketVelrevo
 
                 if (sErrorCaption != "")
                 {
-                    fError f = new fError(sErrorCaption, sErrorMessage, ACSText.ErrorMessage);
+                    fError f = new fError(sErrorCaption, sErrorMessage, RALNONOText.ErrorMessage);
                     f.ShowDialog();
 
                     System.Windows.Forms.Application.Exit();

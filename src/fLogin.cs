@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using PocketVelrevo.RalnonoRadixBenutzerService;
+using PocketVelrevo.AcsRadixBenutzerService;
 
 namespace PocketVelrevo
 {
