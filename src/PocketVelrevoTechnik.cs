@@ -332,7 +332,7 @@ namespace PocketVelrevo
                 QuantityBigger1 = "Quantità > quantità packinglist. Continuare?";
                 QuantityBigger2 = "Quantità maggiore della quantità della packinglist";
                 ZeroQuantity1 = "Quantità è 0. Continuare?";
-                ZeroQuantity2 = "Quantità deve essere 0";
+                ZeroQuantity2 = "Quantità deve essere diversa da 0";
                 TransactionSaved = "Movimento salvato. Scan ubicazione";
                 InsufficientQuantity = "Quantità dell'ubicazione non sufficiente";
                 Delivered = "Consegnato";
@@ -385,7 +385,7 @@ namespace PocketVelrevo
                 QuantityBigger1 = "Quantity > packinglist quantity. Go on anyway?";
                 QuantityBigger2 = "Quantity bigger than packinglist quantity";
                 ZeroQuantity1 = "Quantity is 0. Go on anyway?";
-                ZeroQuantity2 = "Quantity must be 0";
+                ZeroQuantity2 = "Quantity must not be 0";
                 TransactionSaved = "Transaction saved. Scan storing pos.";
                 InsufficientQuantity = "Storing pos. quantity not sufficient";
                 Delivered = "Delivered";

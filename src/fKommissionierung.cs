@@ -916,11 +916,9 @@ namespace PocketVelrevo
 
                 if (rslt.ResultOK)
                 {
-                    this.laInfo.Text = PocketDornerioTechnikText.Delivered;
-                    
-                    // InitForm replaces the Delivered text with the scan-list prompt, so the
-                    // message is not visible afterwards.
+                    // InitForm writes the scan-list prompt, so Delivered is written after it.
                     this.InitForm();
+                    this.laInfo.Text = PocketDornerioTechnikText.Delivered;
 
                     this.edLadeliste.Focus();
                     return;

@@ -76,7 +76,7 @@ namespace PocketVelrevo
             // cbSprache
             // 
             this.cbSprache.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbSprache.Items.AddRange(new object[] { "EN", "DE", "IT" });
+            this.cbSprache.Items.AddRange(new object[] { "Standard", "DE", "IT" });
             this.cbSprache.Location = new System.Drawing.Point(100, 135);
             this.cbSprache.Name = "cbSprache";
             this.cbSprache.Size = new System.Drawing.Size(135, 21);
