@@ -271,6 +271,7 @@ namespace PocketVelrevo
                 ReservationSN = "SN bereits reserviert (anderer Auftrag)";
                 InsertQuantity = "Menge eingeben";
                 ScanPackiglistBefore = "Vorher Ladeliste scannen";
+                ScanStoringPositionBefore = "Vorher Stellplatz scannen";
                 BlockedArticle = "Artikel blockiert!";
                 WrongArticle2 = "Falscher Artikel";
                 StoringPositionMissmatch = "Stellplatz stimmt nicht überein. Weiter?";
@@ -324,6 +325,7 @@ namespace PocketVelrevo
                 ReservationSN = "SN già riservato (per altro ordine)";
                 InsertQuantity = "Inserire quantità";
                 ScanPackiglistBefore = "Eseguire scan packinglist";
+                ScanStoringPositionBefore = "Eseguire scan ubicazione";
                 BlockedArticle = "Articolo bloccato!";
                 WrongArticle2 = "Articolo sbagliato!";
                 StoringPositionMissmatch = "Ubicazione non corrispondente all'ordine. Continuare?";
@@ -377,6 +379,7 @@ namespace PocketVelrevo
                 ReservationSN = "SN already reserved (other order)";
                 InsertQuantity = "Enter quantity";
                 ScanPackiglistBefore = "Before scan packinglist";
+                ScanStoringPositionBefore = "Before scan storing pos.";
                 BlockedArticle = "Blocked article!";
                 WrongArticle2 = "Wrong article!";
                 StoringPositionMissmatch = "Storing pos. does not match order. Go on?";
