@@ -38,12 +38,10 @@ namespace PocketVelrevo.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            using (ManualResetEvent oReady = new ManualResetEvent(false))
-            {
-                oProcess.OutputDataReceived += (s, e) => { lock (Log) { if (e.Data != null) Log.Add(e.Data); } oReady.Set(); };
-                oProcess.BeginOutputReadLine();
-                Assert.True(oReady.WaitOne(10000), "the stand-in did not start");
-            }
+            ManualResetEvent oReady = new ManualResetEvent(false);
+            oProcess.OutputDataReceived += (s, e) => { lock (Log) { if (e.Data != null) Log.Add(e.Data); } oReady.Set(); };
+            oProcess.BeginOutputReadLine();
+            Assert.True(oReady.WaitOne(10000), "the stand-in did not start");
 
             File.Delete(ACS.Config.FileName);
             ACS.Config.WriteConfig("Server", "WebServiceAdresse", "http://127.0.0.1:" + iPort);
@@ -71,6 +69,27 @@ namespace PocketVelrevo.Tests
                 Ui.Control<Button>(f, "btLogin").PerformClick();
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }
+            // fMain loads the texts in the user's language.
+            using (Ui.Show(new fMain()))
+            {
+            }
+        }
+
+        /// <summary>
+        /// Whether the stand-in wrote the line, waiting a little for its output.
+        /// </summary>
+        public bool Logged(string inLine)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                lock (Log)
+                {
+                    if (Log.Contains(inLine))
+                        return true;
+                }
+                Thread.Sleep(20);
+            }
+            return false;
         }
 
         public string[] Lines
@@ -131,22 +150,42 @@ namespace PocketVelrevo.Tests
         }
 
         /// <summary>
-        /// Until disposed, hands each modal form that opens to inHandler, which answers it.
+        /// Until disposed, hands each modal form that opens to inHandler, which answers it; what the
+        /// handler throws is thrown again on Dispose.
         /// </summary>
         public static IDisposable Answer(Action<Form> inHandler)
         {
-            HashSet<Form> liHandled = new HashSet<Form>();
-            System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 };
-            oTimer.Tick += (s, e) =>
+            return new Answerer(inHandler);
+        }
+
+        private class Answerer : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            private readonly HashSet<Form> liHandled = new HashSet<Form>();
+            private Exception oError;
+
+            public Answerer(Action<Form> inHandler)
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                oTimer.Tick += (s, e) =>
                 {
-                    if (f.Modal && f.Visible && liHandled.Add(f))
-                        inHandler(f);
-                }
-            };
-            oTimer.Start();
-            return oTimer;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.Modal && f.Visible && liHandled.Add(f))
+                        {
+                            try { inHandler(f); }
+                            catch (Exception ex) { oError = oError ?? ex; f.Close(); }
+                        }
+                    }
+                };
+                oTimer.Start();
+            }
+
+            public void Dispose()
+            {
+                oTimer.Dispose();
+                if (oError != null)
+                    throw new Exception("answering a dialog failed", oError);
+            }
         }
 
         /// <summary>
