@@ -364,7 +364,7 @@ def CreateLagerinventarbewegung(lagerinvid, datum, artid, seriennummer, stplid, 
     count = {"Lagerinvid": lagerinvid, "Datum": datum, "Artid": artid, "Seriennummer": seriennummer or "",
              "Stplid": stplid or "", "Menge": float(menge)}
     DATA["inventurbewegungen"].append(count)
-    log("Lagerinventarbewegung", *count.values())
+    log("Lagerinventarbewegung", lagerinvid, artid, seriennummer or "-", stplid or "-", count["Menge"], datum)
     return ok()
 
 

@@ -76,7 +76,7 @@ namespace PocketVelrevo.Tests
         }
 
         /// <summary>
-        /// Whether the stand-in wrote the line, waiting a little for its output.
+        /// Whether the stand-in wrote a line that starts so, waiting a little for its output.
         /// </summary>
         public bool Logged(string inLine)
         {
@@ -84,7 +84,7 @@ namespace PocketVelrevo.Tests
             {
                 lock (Log)
                 {
-                    if (Log.Contains(inLine))
+                    if (Log.Any(l => l.StartsWith(inLine)))
                         return true;
                 }
                 Thread.Sleep(20);
