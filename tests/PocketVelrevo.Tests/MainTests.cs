@@ -100,8 +100,6 @@ namespace PocketVelrevo.Tests
 
     public class ServiceResultTests
     {
-        private static T Result<T>(T inResult) { return inResult; }
-
         [Fact]
         public void ErrorOfAServiceResultIsTheExceptionOrTheMessageInTheLanguage()
         {
