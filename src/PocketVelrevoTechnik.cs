@@ -37,7 +37,7 @@ namespace PocketVelrevo
 
         /// <summary>
         /// Returns the text of a failed service result: the exception text if present, otherwise
-        /// the error message in the active language.
+        /// the error message in the active language, or the first message when none is in it.
         /// </summary>
         public static string GetErrorFromServiceResult(IServiceResult inResult)
         {
@@ -48,16 +48,14 @@ namespace PocketVelrevo
             else
             {
                 // An empty configured language means the logged-in user's language (SprID,
-                // trimmed) is used instead.
+                // trimmed) is used instead; before the login there is no user and no match.
                 if(String.IsNullOrEmpty(Settings.Language))
                 {
-                    // FirstOrDefault returns null when no message matches the language, and
-                    // reading .Message on it then throws a NullReferenceException.
-                    return inResult.ErrorMessage.FirstOrDefault(q => q.Language == fMain.oBenutzer.SprID.Trim()).Message;
+                    return (inResult.ErrorMessage.FirstOrDefault(q => q.Language == fMain.oBenutzer?.SprID.Trim()) ?? inResult.ErrorMessage.FirstOrDefault()).Message;
                 }
                 else
                 {
-                    return inResult.ErrorMessage.FirstOrDefault(q => q.Language == Settings.Language).Message;
+                    return (inResult.ErrorMessage.FirstOrDefault(q => q.Language == Settings.Language) ?? inResult.ErrorMessage.FirstOrDefault()).Message;
                 }
             }
         }
@@ -76,11 +74,11 @@ namespace PocketVelrevo
             {
                 if (String.IsNullOrEmpty(Settings.Language))
                 {
-                    return inResult.Errormessage.FirstOrDefault(q => q.Language == fMain.oBenutzer.SprID.Trim()).Message;
+                    return (inResult.Errormessage.FirstOrDefault(q => q.Language == fMain.oBenutzer?.SprID.Trim()) ?? inResult.Errormessage.FirstOrDefault()).Message;
                 }
                 else
                 {
-                    return inResult.Errormessage.FirstOrDefault(q => q.Language == Settings.Language).Message;
+                    return (inResult.Errormessage.FirstOrDefault(q => q.Language == Settings.Language) ?? inResult.Errormessage.FirstOrDefault()).Message;
                 }
             }
         }

@@ -30,16 +30,14 @@ namespace PocketVelrevo
             base.ReadSettings();
             WebService = ACS.Config.ReadConfig("Server", "WebServiceAdresse");
 
-            // Parse runs first, so a failing Timeout parse skips the user, password and language
-            // reads and leaves them at "".
             try
             {
-                // Int32.Parse throws on null or non-numeric text; the empty catch swallows that
-                // and keeps the default timeout.
-                Timeout = Int32.Parse(ACS.Config.ReadConfig("Server", "WebServiceTimeOut"));
                 User = ACS.Config.ReadConfig("Server", "WebServicePDAUser", "");
                 Password = ACS.Config.ReadConfig("Server", "WebServicePDAPassword", "");
                 Language = ACS.Config.ReadConfig("Server", "UserLanguage");
+                // Int32.Parse throws on null or non-numeric text; the empty catch swallows that
+                // and keeps the default timeout. It runs last, so the reads above are kept.
+                Timeout = Int32.Parse(ACS.Config.ReadConfig("Server", "WebServiceTimeOut"));
             }
             catch { }
         }

@@ -142,6 +142,13 @@ namespace PocketVelrevo
         {
             if (e.KeyChar == 13)
             {
+                if (oLagerinventar == null)
+                {
+                    edInventarkode.Focus();
+                    laInfo.Text = PocketDornerioTechnikText.InsertInventoryCode;
+                    return;
+                }
+
                 // EAN128 zerlegen
                 String s = edArtikel.Text;
                 String lotnummer = "";
@@ -305,6 +312,12 @@ namespace PocketVelrevo
                 {
                     edArtikel.Focus();
                     laInfo.Text = PocketDornerioTechnikText.MissingArticle;
+                    return;
+                }
+                if (oLagerinventar == null)
+                {
+                    edInventarkode.Focus();
+                    laInfo.Text = PocketDornerioTechnikText.InsertInventoryCode;
                     return;
                 }
 
@@ -483,7 +496,13 @@ namespace PocketVelrevo
             double dMenge = 0;
             if (string.IsNullOrEmpty(edMenge.Text.Trim()) == false)
             {
-                dMenge = Math.Round(System.Convert.ToDouble(edMenge.Text), 2);
+                if (double.TryParse(edMenge.Text, out dMenge) == false)
+                {
+                    laInfo.Text = PocketDornerioTechnikText.InsertQuantity;
+                    edMenge.Focus();
+                    return;
+                }
+                dMenge = Math.Round(dMenge, 2);
             }
             // The counted quantity is entered in sales units and multiplied back into the storage
             // unit before posting, e.g. 2.5 boxes with factor 12 posts 30. This must stay the

@@ -69,7 +69,7 @@ namespace PocketVelrevo
         /// <summary>
         /// Clears all per-position scan state, then loads the position at iPosIndexReaded and shows
         /// the next instruction in laInfo. Positions that are already fully picked are skipped
-        /// forward to the next one with nothing recorded. Any exception is treated as fatal and
+        /// forward to the next one that is not complete. Any exception is treated as fatal and
         /// closes the application.
         /// </summary>
         private void InitBew(string inText)
@@ -110,8 +110,7 @@ namespace PocketVelrevo
                         this.oLadelisteposition = this.liLadelistepositionen[this.iPosIndexReaded];
 
                         // The current position is already complete, so the loop advances to the
-                        // next position whose MengeErfasst is still zero. A partly picked position
-                        // that comes later is skipped by this rule.
+                        // next position that is not complete, partly picked ones included.
                         if (this.oLadelisteposition.VkMengeErfasst >= this.oLadelisteposition.VkMenge)
                         {
                             bool finded = false;
@@ -132,7 +131,7 @@ namespace PocketVelrevo
 
                                     this.oLadelisteposition = this.liLadelistepositionen[this.iPosIndexReaded];
                                     
-                                    if (this.oLadelisteposition.MengeErfasst == 0)
+                                    if (this.oLadelisteposition.VkMengeErfasst < this.oLadelisteposition.VkMenge)
                                     {
                                         finded = true;
                                         break;
@@ -568,9 +567,8 @@ namespace PocketVelrevo
 
                 bool is_article_found = false;
 
-                // oLadelisteposition is not null-checked here; at the end of the list there is no
-                // current position.
-                if (this.oLadelisteposition.ArtID == this.oArtikel.Artid)
+                // At the end of the list there is no current position, so no article belongs there.
+                if (this.oLadelisteposition != null && this.oLadelisteposition.ArtID == this.oArtikel.Artid)
                 {
                     is_article_found = true;
                 }
@@ -688,7 +686,8 @@ namespace PocketVelrevo
         {
 
             if (this.oLadeliste == null
-                || this.oArtikel == null)
+                || this.oArtikel == null
+                || this.oLadelisteposition == null)
             {
                 this.laInfo.Text = PocketDornerioTechnikText.CompleteAllFields;
                 return;
@@ -716,7 +715,15 @@ namespace PocketVelrevo
             double dQuantity = 0;
 
             if (!string.IsNullOrEmpty(this.edMenge.Text.Trim()))
-                dQuantity = Math.Round(Convert.ToDouble(this.edMenge.Text), 2);
+            {
+                if (!double.TryParse(this.edMenge.Text, out dQuantity))
+                {
+                    this.laInfo.Text = PocketDornerioTechnikText.InsertQuantity;
+                    this.edMenge.Focus();
+                    return;
+                }
+                dQuantity = Math.Round(dQuantity, 2);
+            }
 
             // The entered quantity is in sales units and is converted with the article's
             // Vkumrechnung to the unit of Menge. For example, 2 × 12 = 24. A factor that rounds to

@@ -191,6 +191,7 @@ namespace PocketVelrevo
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 sError = "Internal error";
                 sErrorInner = ex.Message;
             }

@@ -67,6 +67,33 @@ namespace PocketVelrevo.Tests
         }
 
         [Fact]
+        public void ArticleOrPlaceWithoutInventoryAndAWrongQuantityAreRefused()
+        {
+            using (Backend oBackend = new Backend())
+            {
+                oBackend.Login("hans", "1234");
+                using (fInventur f = Ui.Show(new fInventur()))
+                {
+                    Ui.Enter(f, "edArtikel", "1000");
+                    Assert.Equal(T.InsertInventoryCode, Ui.Text(f, "laInfo"));
+
+                    Ui.Enter(f, "edInventarkode", "INV1");
+                    Ui.Enter(f, "edArtikel", "1000");
+                    Ui.Enter(f, "edInventarkode", "INV9");
+                    Ui.Enter(f, "edStellplatz", "MAG");
+                    Assert.Equal(T.InsertInventoryCode, Ui.Text(f, "laInfo"));
+
+                    Ui.Enter(f, "edInventarkode", "INV1");
+                    Ui.Enter(f, "edArtikel", "1000");
+                    Ui.Enter(f, "edStellplatz", "MAG");
+                    Ui.Enter(f, "edMenge", "x");
+                    Assert.Equal(new[] { T.InsertQuantity, "x" }, new[] { Ui.Text(f, "laInfo"), Ui.Text(f, "edMenge") });
+                    Assert.DoesNotContain(oBackend.Lines, l => l.StartsWith("Lagerinventarbewegung"));
+                }
+            }
+        }
+
+        [Fact]
         public void SerialNumberedArticleIsCountedBySerialNumber()
         {
             using (Backend oBackend = new Backend())

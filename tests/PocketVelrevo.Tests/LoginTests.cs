@@ -36,8 +36,13 @@ namespace PocketVelrevo.Tests
                     Assert.Equal("", Ui.Text(f, "edPasswort"));
 
                     Ui.Control<Button>(f, "btLogin").PerformClick();
+
+                    // With no language saved and nobody logged in yet, the first message is shown.
+                    PocketVelrevoTechnik.Settings.Language = "";
+                    Ui.Control<TextBox>(f, "edBenutzer").Text = "hans";
+                    Ui.Control<Button>(f, "btLogin").PerformClick();
                 }
-                Assert.Equal(new[] { "Utente o password errati", "Insert user..." }, liMessages);
+                Assert.Equal(new[] { "Utente o password errati", "Insert user...", "Benutzer oder Passwort falsch" }, liMessages);
                 Assert.Null(fMain.oBenutzer);
                 Assert.NotEqual(DialogResult.OK, f.DialogResult);
             }

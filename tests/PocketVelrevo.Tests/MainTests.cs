@@ -53,11 +53,11 @@ namespace PocketVelrevo.Tests
                 Assert.Equal(new[] { "http://127.0.0.1:1", "2500", "MARIO", "pw", "DE" },
                     new[] { oRead.WebService, oRead.Timeout.ToString(), oRead.User, oRead.Password, oRead.Language });
 
-                // A timeout that is no number keeps the default and skips the keys read after it.
+                // A timeout that is no number keeps the default; the other keys are still read.
                 ACS.Config.WriteConfig("Server", "WebServiceTimeOut", "x");
                 oRead = new PocketVelrevoTechnikSettings();
                 oRead.Load();
-                Assert.Equal(new[] { "10000", "", "" }, new[] { oRead.Timeout.ToString(), oRead.User, oRead.Language });
+                Assert.Equal(new[] { "10000", "MARIO", "pw", "DE" }, new[] { oRead.Timeout.ToString(), oRead.User, oRead.Password, oRead.Language });
                 Assert.Null(ACS.Config.ReadConfig("Server", "Fehlt"));
                 Assert.Equal("d", ACS.Config.ReadConfig("Fehlt", "Fehlt", "d"));
             }
@@ -114,6 +114,9 @@ namespace PocketVelrevo.Tests
             Assert.Equal("Errore", PocketVelrevoTechnik.GetErrorFromServiceResult(oLager));
             PocketVelrevoTechnik.Settings.Language = "DE";
             Assert.Equal("Fehler", PocketVelrevoTechnik.GetErrorFromServiceResult(oLager));
+            // No message in the language: the first one is shown.
+            PocketVelrevoTechnik.Settings.Language = "EN";
+            Assert.Equal("Fehler", PocketVelrevoTechnik.GetErrorFromServiceResult(oLager));
             oLager.Exceptionmessage = "Timeout";
             Assert.Equal("Exception: Timeout", PocketVelrevoTechnik.GetErrorFromServiceResult(oLager));
 
@@ -121,6 +124,8 @@ namespace PocketVelrevo.Tests
             {
                 Errormessage = new[] { new AcsRadixInventurService.ServiceMessage { Language = "DE", Message = "Inventurfehler" } }
             };
+            Assert.Equal("Inventurfehler", PocketVelrevoTechnik.GetErrorFromServiceResult(oInventur));
+            PocketVelrevoTechnik.Settings.Language = "";
             Assert.Equal("Inventurfehler", PocketVelrevoTechnik.GetErrorFromServiceResult(oInventur));
             oInventur.Exceptionmessage = "Abbruch";
             Assert.Equal("Exception: Abbruch", PocketVelrevoTechnik.GetErrorFromServiceResult(oInventur));

@@ -126,6 +126,38 @@ namespace PocketVelrevo.Tests
         }
 
         [Fact]
+        public void PartlyPickedPositionIsShownAgainAndEndOfListRefusesAnArticle()
+        {
+            using (Backend oBackend = new Backend())
+            using (fKommissionierung f = Open(oBackend, "LL1001"))
+            {
+                Next(f);
+                Ui.Enter(f, "edStellplatz", "B-02");
+                Ui.Enter(f, "edArtikel", "2000");
+                Ui.Enter(f, "edSeriennummer", "SN1003");
+                Ui.Enter(f, "edMenge", "1");
+                Assert.Equal("A-01", Ui.Text(f, "edStellplatzToScan"));
+                Ui.Enter(f, "edStellplatz", "A-01");
+                Ui.Enter(f, "edArtikel", "1000");
+                Ui.Enter(f, "edMenge", "x");
+                Assert.Equal(new[] { T.InsertQuantity, "x" }, new[] { Ui.Text(f, "laInfo"), Ui.Text(f, "edMenge") });
+                Ui.Enter(f, "edMenge", "1");
+                Assert.True(oBackend.Logged("Ladelistebewegung P1 A1 S2 - 12.0 U02"));
+
+                // Read again, the list starts at the first position; the next open one is the partly picked one.
+                Ui.Enter(f, "edLadeliste", "LL1001");
+                Next(f);
+                Assert.Equal(new[] { "A-01", "1000", "1" }, new[] { Ui.Text(f, "edStellplatzToScan"), Ui.Text(f, "edArtikelToScan"), Ui.Text(f, "edMengeErfasst") });
+
+                Next(f);
+                Next(f);
+                Assert.Equal(T.End, Ui.Text(f, "edStellplatzToScan"));
+                Ui.Enter(f, "edArtikel", "1000");
+                Assert.Equal(new[] { T.WrongArticle2, "" }, new[] { Ui.Text(f, "laInfo"), Ui.Text(f, "edArtikel") });
+            }
+        }
+
+        [Fact]
         public void ListWithoutDifferencesIsDeliveredAtOnce()
         {
             using (Backend oBackend = new Backend())
