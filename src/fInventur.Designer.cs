@@ -182,7 +182,7 @@ namespace PocketVelrevo
             this.btBeenden.Size = new System.Drawing.Size(108, 46);
             this.btBeenden.TabIndex = 25;
             this.btBeenden.Text = "Chiudi";
-            this.btBeenden.Click += new System.EventHandler(this.btBeenden_Click_1);
+            this.btBeenden.Click += new System.EventHandler(this.btBeenden_Click);
             // 
             // label7
             // 

@@ -48,7 +48,7 @@ namespace PocketVelrevo
             InitializeComponent();
         }
 
-        private void btBeenden_Click_1(object sender, EventArgs e)
+        private void btBeenden_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -1043,7 +1043,7 @@ namespace PocketVelrevo
         /// Skips the current position without recording anything. The index is not bounded here;
         /// InitBew shows the end marker once it passes the last position.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btNext_Click(object sender, EventArgs e)
         {
             this.iPosIndexReaded++;
             this.InitBew("");

@@ -224,7 +224,7 @@ namespace PocketVelrevo
             this.btNext.Size = new System.Drawing.Size(44, 38);
             this.btNext.TabIndex = 98;
             this.btNext.Text = "Next";
-            this.btNext.Click += new System.EventHandler(this.button1_Click);
+            this.btNext.Click += new System.EventHandler(this.btNext_Click);
             // 
             // edMengeErfasst
             // 

@@ -109,7 +109,7 @@ namespace PocketVelrevo
             this.Name = "fLogin";
             this.Text = "Login";
             this.Load += new System.EventHandler(this.fLogin_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fMain_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fLogin_KeyDown);
             this.ResumeLayout(false);
 
         }
@@ -150,9 +150,9 @@ namespace PocketVelrevo
             {
                 Benutzer oTmpBenutzerParameter = null;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                ServiceResult ccAddResult = PocketVelrevoTechnik.oBenutzerService.CheckBenutzer(edBenutzer.Text.Trim(), edPasswort.Text.Trim(), out oTmpBenutzerParameter);
+                ServiceResult oResult = PocketVelrevoTechnik.oBenutzerService.CheckBenutzer(edBenutzer.Text.Trim(), edPasswort.Text.Trim(), out oTmpBenutzerParameter);
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-                if (ccAddResult.ResultOK)
+                if (oResult.ResultOK)
                 {
                     if (PocketVelrevoTechnik.Settings.User != edBenutzer.Text.ToUpper())
                     {
@@ -182,7 +182,7 @@ namespace PocketVelrevo
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show(PocketVelrevoTechnik.GetErrorFromServiceResult(ccAddResult));
+                    System.Windows.Forms.MessageBox.Show(PocketVelrevoTechnik.GetErrorFromServiceResult(oResult));
                     this.edBenutzer.Text = "";
                     this.edPasswort.Text = "";
                     edBenutzer.Focus();
@@ -208,7 +208,7 @@ namespace PocketVelrevo
         }
         #endregion
 
-        private void fMain_KeyDown(object sender, KeyEventArgs e)
+        private void fLogin_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F1)
             {
