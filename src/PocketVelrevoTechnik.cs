@@ -89,20 +89,17 @@ namespace PocketVelrevo
         /// </summary>
         public static AcsRadixStammdatenService.UserContext GetUserContextStammdaten()
         {
-            AcsRadixStammdatenService.UserContext oUserContext = new AcsRadixStammdatenService.UserContext { UserID = Settings.oUserContext.UserID };
-            return oUserContext;
+            return new AcsRadixStammdatenService.UserContext { UserID = Settings.oUserContext.UserID };
         }
 
         public static AcsRadixVerkaufService.UserContext GetUserContextVerkauf()
         {
-            AcsRadixVerkaufService.UserContext oUserContext = new AcsRadixVerkaufService.UserContext { UserID = Settings.oUserContext.UserID };
-            return oUserContext;
+            return new AcsRadixVerkaufService.UserContext { UserID = Settings.oUserContext.UserID };
         }
 
         public static AcsRadixLagerService.UserContext GetUserContextLager()
         {
-            AcsRadixLagerService.UserContext oUserContext = new AcsRadixLagerService.UserContext { UserID = Settings.oUserContext.UserID };
-            return oUserContext;
+            return new AcsRadixLagerService.UserContext { UserID = Settings.oUserContext.UserID };
         }
 
         /// <summary>

@@ -565,15 +565,8 @@ namespace PocketVelrevo
                     return;
                 }
 
-                bool is_article_found = false;
-
                 // At the end of the list there is no current position, so no article belongs there.
                 if (this.oLadelisteposition != null && this.oLadelisteposition.ArtID == this.oArtikel.Artid)
-                {
-                    is_article_found = true;
-                }
-
-                if (is_article_found)
                 {
                     this.edArtikel.Text = this.oArtikel.Artkode.Trim();
                     this.oSeriennummer = null;
